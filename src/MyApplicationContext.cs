@@ -13,6 +13,11 @@ namespace BRViewerAds
     public class MyApplicationContext : ApplicationContext
     {
         private NotifyIcon notifyIcon = new NotifyIcon();
+        [STAThread]
+        private static void Main()
+        {
+            Application.Run(new MyApplicationContext());
+        }
         public MyApplicationContext()
         {
             ShowFormAD();
