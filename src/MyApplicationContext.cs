@@ -20,6 +20,7 @@ namespace BRViewerAds
         }
         public MyApplicationContext()
         {
+            notifyIcon.Click += delegate { RefreshAD(); };
             ShowFormAD();
         }
         protected override void OnMainFormClosed(object sender, EventArgs e)
