@@ -35,8 +35,8 @@ namespace BRViewerAds
             notifyIcon.Icon = MainForm.Icon;
             notifyIcon.Visible = true;
             Point pt = new Point(Screen.PrimaryScreen.WorkingArea.X, Screen.PrimaryScreen.WorkingArea.Y);
-            pt.X = pt.X + (Screen.PrimaryScreen.WorkingArea.Width - MainForm.Width);
-            pt.Y = pt.Y + (Screen.PrimaryScreen.WorkingArea.Height - MainForm.Height);
+            pt.X += Screen.PrimaryScreen.WorkingArea.Width - MainForm.Width;
+            pt.Y += Screen.PrimaryScreen.WorkingArea.Height - MainForm.Height;
             MainForm.Location = pt;
         }
         private void RefreshAD()
